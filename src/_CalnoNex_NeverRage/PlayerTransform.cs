@@ -1,5 +1,4 @@
 using UnityEngine;
-using CalnoNex.NeverRage;
 using Com.MyCompany.MyGame;
 
 namespace _CalnoNex_NeverRage
