@@ -84,6 +84,10 @@ public class ClientTests
         Assert.Equal(0f, scene.DataBase.horizontal);
         Assert.Equal(0f, scene.DataBase.vertical);
         Assert.False(scene.DataBase.D_key || scene.DataBase.W_key || scene.DataBase.RightMousePress);
+        EngineHost.Frame(FrameTime, KeyCode.PageUp);
+        Assert.True(scene.DataBase.PageUp_key && !scene.DataBase.PageDown_key);
+        EngineHost.Frame(FrameTime, KeyCode.PageDown);
+        Assert.True(scene.DataBase.PageDown_key && !scene.DataBase.PageUp_key);
     }
 
     [Fact]
@@ -107,6 +111,7 @@ public class ClientTests
         Assert.Equal(new[] { "HorizontalVerticalInput_Request", "DeltaTime", "Transform_Request", "MouseInput_Request", "Keypress_Request" },
             scene.Server.Received.Select(ev => ev.Name));
         Assert.Contains("\"horizontal\":\"1\"", scene.Server.Received[0].Json);
+        Assert.Equal("0.02", scene.Server.Received[1].Json);
         Assert.Contains("\"W_key\":true", scene.Server.Received[4].Json);
     }
 

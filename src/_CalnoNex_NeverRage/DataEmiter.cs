@@ -50,7 +50,7 @@ namespace _CalnoNex_NeverRage{
         // The frame time is stored on the asset before it is serialized. The event then carries
         // the value for this frame, not the previous one.
         DataBaseInstance.deltaTime = Time.deltaTime;
-        Socket.Emit("DeltaTime", new JSONObject(JsonUtility.ToJson(DataBaseInstance.deltaTime)));
+        Socket.Emit("DeltaTime", new JSONObject(DataBaseInstance.deltaTime.ToString()));
         //Transform -TransformInput
         var Transform_Data = new Dictionary<string,string>();
         //Transform.position

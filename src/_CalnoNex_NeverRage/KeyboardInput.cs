@@ -460,11 +460,11 @@ namespace _CalnoNex_NeverRage
             }
             if(Input.GetKey(KeyCode.PageDown))
             {
-                DataBaseInstance.PageUp_key = true;
+                DataBaseInstance.PageDown_key = true;
             }
             else
             {
-                DataBaseInstance.PageUp_key = false;
+                DataBaseInstance.PageDown_key = false;
             }
             // The letter keys are read by key code, independent of Shift or CapsLock, so the field
             // is the same for upper and lower case.
