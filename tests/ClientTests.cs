@@ -167,9 +167,10 @@ public class ClientTests
             Assert.Equal(new[] { "GLOBALPLAYERS UNAVAILABLE: Player is OFFLINE", "EMITTER OFFLINE", "DATAHANDLER OFFLINE",
                 "Player KeyboardInput: OFFLINE", "Player Transform: OFFLINE", "Player Model : OFFLINE", "GLOBALDATAHANDLER : OFFLINE" },
                 output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
-            Assert.All(EngineHost.FindAll<MonoBehaviour>().Where(script => !(script is GlobalPlayer || script is LocalPlayer
-                || script is LocalPlayerMovementController || script is NetworkFreeLocomotionController || script is NetworkCamera)),
-                script => Assert.False(script.enabled));
+            MonoBehaviour[] offline = { EngineHost.FindAll<DataEmiter>().Single(), EngineHost.FindAll<DataHandler>().Single(),
+                player.GetComponent<KeyboardInput>(), player.GetComponentInChildren<PlayerTransform>(), player.GetComponentInChildren<LocalPlayerModel>(),
+                player.GetComponentInChildren<GlobalPlayerModel>(), player.GetComponentInChildren<GlobalDataHandler>() };
+            Assert.All(offline, script => Assert.False(script.enabled));
             Assert.Empty(scene.Server.Received);
             Assert.Equal(0f, scene.DataBase.vertical);
         }

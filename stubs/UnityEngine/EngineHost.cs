@@ -42,7 +42,7 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             Input.Held = new HashSet<KeyCode>(held);
-            List<MonoBehaviour> behaviours = Scene.ToList().SelectMany(Behaviours).ToList();
+            List<MonoBehaviour> behaviours = Scene.SelectMany(Behaviours).ToList();
             foreach (MonoBehaviour behaviour in behaviours.Where(Runs).Where(behaviour => !behaviour.Started))
             {
                 behaviour.Started = true;
@@ -122,7 +122,7 @@ namespace UnityEngine
         /// <summary>
         /// The object and its children, parents first; inactive ones only when asked for.
         /// </summary>
-        static IEnumerable<GameObject> Objects(GameObject root, bool inactive)
+        internal static IEnumerable<GameObject> Objects(GameObject root, bool inactive)
         {
             if (!inactive && !root.activeSelf)
             {

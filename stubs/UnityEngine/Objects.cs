@@ -91,12 +91,8 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>()
         {
-            if (!activeInHierarchy)
-            {
-                return default;
-            }
-            return Components.OfType<T>().Concat(transform.Children.Select(child => child.gameObject.GetComponentInChildren<T>()))
-                .FirstOrDefault(found => found != null);
+            IEnumerable<GameObject> searched = activeInHierarchy ? EngineHost.Objects(this, false) : Enumerable.Empty<GameObject>();
+            return searched.SelectMany(gameObject => gameObject.Components.OfType<T>()).FirstOrDefault();
         }
 
         public T GetComponentInParent<T>()
