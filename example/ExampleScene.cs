@@ -30,8 +30,9 @@ public class ExampleScene
         model.transform.parent = player.transform;
         model.AddComponent<PlayerTransform>().DataBaseInstance = scene.DataBase;
         model.AddComponent<LocalPlayerModel>();
-        model.AddComponent<GlobalPlayerModel>();
+        // Unity sets no order among one object's scripts, so the handler may come before the model.
         model.AddComponent<GlobalDataHandler>();
+        model.AddComponent<GlobalPlayerModel>();
         model.AddComponent<NetworkFreeLocomotionController>();
         GameObject camera = new GameObject("Camera");
         camera.transform.parent = player.transform;

@@ -1,6 +1,7 @@
 // One test a job, run through the example's scene, the engine stand-in and the server stand-in.
 // The tests share static state (the scene, Client.LocalClientInstance), so they run one at a time.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using _CalnoNex_NeverRage;
@@ -14,10 +15,12 @@ public class ClientTests
     const float FrameTime = 0.02f;
 
     /// <summary>
-    /// The example's scene with the local player "1" and the remote player "2" spawned.
+    /// The example's scene with the local player "1" and the remote player "2" spawned, on a machine
+    /// whose locale writes decimal commas.
     /// </summary>
     static ExampleScene Spawned()
     {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         ExampleScene scene = ExampleScene.Load(true);
         scene.Server.Send("SpawnPlayer_Command", "{\"GlobalPlayerID_Data\":\"1\"}");
         scene.Server.Send("SpawnPlayer_Command", "{\"GlobalPlayerID_Data\":\"2\"}");
@@ -40,7 +43,7 @@ public class ClientTests
     {
         return "{" + (id == null ? "" : "\"GlobalPlayerID_Data\":\"" + id + "\",")
             + "\"" + who + "_AxisInput\":{\"handler\":{\"horizontal\":\"" + horizontal + "\",\"vertical\":\"" + vertical + "\"}},"
-            + "\"" + who + "_MovementSettings\":{\"handler\":{\"walkSpeed\":\"2\",\"runSpeed\":\"6\"}},"
+            + "\"" + who + "_MovementSettings\":{\"handler\":{\"walkSpeed\":\"2.5\",\"runSpeed\":\"6\"}},"
             + "\"" + who + "_isRunning\":\"" + isRunning + "\"}";
     }
 
@@ -79,11 +82,11 @@ public class ClientTests
         EngineHost.Frame(FrameTime, KeyCode.D, KeyCode.W, KeyCode.Mouse0);
         Assert.Equal(1f, scene.DataBase.horizontal);
         Assert.Equal(1f, scene.DataBase.vertical);
-        Assert.True(scene.DataBase.D_key && scene.DataBase.W_key && scene.DataBase.RightMousePress);
+        Assert.True(scene.DataBase.D_key && scene.DataBase.W_key && scene.DataBase.LeftMousePress && !scene.DataBase.RightMousePress);
         EngineHost.Frame(FrameTime);
         Assert.Equal(0f, scene.DataBase.horizontal);
         Assert.Equal(0f, scene.DataBase.vertical);
-        Assert.False(scene.DataBase.D_key || scene.DataBase.W_key || scene.DataBase.RightMousePress);
+        Assert.False(scene.DataBase.D_key || scene.DataBase.W_key || scene.DataBase.LeftMousePress);
         EngineHost.Frame(FrameTime, KeyCode.PageUp);
         Assert.True(scene.DataBase.PageUp_key && !scene.DataBase.PageDown_key);
         EngineHost.Frame(FrameTime, KeyCode.PageDown);
@@ -112,19 +115,22 @@ public class ClientTests
             scene.Server.Received.Select(ev => ev.Name));
         Assert.Contains("\"horizontal\":\"1\"", scene.Server.Received[0].Json);
         Assert.Equal("0.02", scene.Server.Received[1].Json);
-        Assert.Contains("\"W_key\":true", scene.Server.Received[4].Json);
+        Assert.Contains("\"W_key\":\"True\"", scene.Server.Received[4].Json);
     }
 
     [Fact]
     public void LocalLocomotionMovesTheLocalModelAtWalkOrRunSpeed()
     {
         ExampleScene scene = Spawned();
+        // A copy of the player that is no one's: its model must not take the local model's place.
+        UnityEngine.Object.Instantiate(scene.PlayerPrefab);
+        EngineHost.Frame(FrameTime);
         scene.Server.Send("LocalPlayer|FreeLocomotion_Command", Locomotion("LocalPlayer", null, "1", "0", "1"));
         EngineHost.Frame(FrameTime);
         AssertAt(Model("1"), 6 * FrameTime, 0, 0, 90);
         scene.Server.Send("LocalPlayer|FreeLocomotion_Command", Locomotion("LocalPlayer", null, "0", "-1", "2"));
         EngineHost.Frame(FrameTime);
-        AssertAt(Model("1"), 6 * FrameTime, 0, -2 * FrameTime, 180);
+        AssertAt(Model("1"), 6 * FrameTime, 0, -2.5f * FrameTime, 180);
         AssertAt(Model("2"), 0, 0, 0, 0);
     }
 
@@ -148,7 +154,7 @@ public class ClientTests
         ExampleScene scene = Spawned();
         scene.Server.Send("GlobalPlayer|FreeLocomotion_Command", Locomotion("GlobalPlayer", "2", "0", "1", "0"));
         EngineHost.Frame(FrameTime);
-        AssertAt(Model("2"), 0, 0, 2 * FrameTime, 0);
+        AssertAt(Model("2"), 0, 0, 2.5f * FrameTime, 0);
         AssertAt(Model("1"), 0, 0, 0, 0);
     }
 

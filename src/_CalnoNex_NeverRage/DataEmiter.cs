@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using SocketIO;
 
@@ -42,25 +43,25 @@ namespace _CalnoNex_NeverRage{
     void Update(){
         //AxisInput
         var HorizontalVertical_Data = new Dictionary<string,string>();
-        HorizontalVertical_Data["horizontal"] = DataBaseInstance.horizontal.ToString();
-        HorizontalVertical_Data["vertical"] = DataBaseInstance.vertical.ToString();
+        HorizontalVertical_Data["horizontal"] = DataBaseInstance.horizontal.ToString(CultureInfo.InvariantCulture);
+        HorizontalVertical_Data["vertical"] = DataBaseInstance.vertical.ToString(CultureInfo.InvariantCulture);
         // Axis values are read from the DataBase asset, not from Input directly. Whatever writes
         // that asset decides what is sent.
         Socket.Emit("HorizontalVerticalInput_Request", new JSONObject(HorizontalVertical_Data));
         // The frame time is stored on the asset before it is serialized. The event then carries
         // the value for this frame, not the previous one.
         DataBaseInstance.deltaTime = Time.deltaTime;
-        Socket.Emit("DeltaTime", new JSONObject(DataBaseInstance.deltaTime.ToString()));
+        Socket.Emit("DeltaTime", new JSONObject(DataBaseInstance.deltaTime.ToString(CultureInfo.InvariantCulture)));
         //Transform -TransformInput
         var Transform_Data = new Dictionary<string,string>();
         //Transform.position
-        Transform_Data["positionx"] = DataBaseInstance.positionx.ToString();
-        Transform_Data["positiony"] = DataBaseInstance.positiony.ToString();
-        Transform_Data["positionz"] = DataBaseInstance.positionz.ToString();
+        Transform_Data["positionx"] = DataBaseInstance.positionx.ToString(CultureInfo.InvariantCulture);
+        Transform_Data["positiony"] = DataBaseInstance.positiony.ToString(CultureInfo.InvariantCulture);
+        Transform_Data["positionz"] = DataBaseInstance.positionz.ToString(CultureInfo.InvariantCulture);
         //Transform.rotation
-        Transform_Data["rotationx"] = DataBaseInstance.rotationx.ToString();
-        Transform_Data["rotationy"] = DataBaseInstance.rotationy.ToString();
-        Transform_Data["rotationz"] = DataBaseInstance.rotationz.ToString();
+        Transform_Data["rotationx"] = DataBaseInstance.rotationx.ToString(CultureInfo.InvariantCulture);
+        Transform_Data["rotationy"] = DataBaseInstance.rotationy.ToString(CultureInfo.InvariantCulture);
+        Transform_Data["rotationz"] = DataBaseInstance.rotationz.ToString(CultureInfo.InvariantCulture);
         // Position and rotation go out as six flat string fields. The rotation fields are whatever
         // the asset holds, sent as three components.
         Socket.Emit("Transform_Request", new JSONObject(Transform_Data));
@@ -83,7 +84,7 @@ namespace _CalnoNex_NeverRage{
         Keypress_Data["Return_key"] = DataBaseInstance.Return_key.ToString();
         Keypress_Data["Pause_key"] = DataBaseInstance.Pause_key.ToString();
         Keypress_Data["Escape_key"] = DataBaseInstance.Escape_key.ToString();
-        Keypress_Data["Space_key"] = DataBaseInstance.Escape_key.ToString();
+        Keypress_Data["Space_key"] = DataBaseInstance.Space_key.ToString();
         Keypress_Data["UpArrow_key"] = DataBaseInstance.UpArrow_key.ToString();
         Keypress_Data["DownArrow_key"] = DataBaseInstance.DownArrow_key.ToString();
         Keypress_Data["RightArrow_key"] = DataBaseInstance.RightArrow_key.ToString();
@@ -123,6 +124,7 @@ namespace _CalnoNex_NeverRage{
         Keypress_Data["E_key"] = DataBaseInstance.E_key.ToString();
         Keypress_Data["F_key"] = DataBaseInstance.F_key.ToString();
         Keypress_Data["G_key"] = DataBaseInstance.G_key.ToString();
+        Keypress_Data["H_key"] = DataBaseInstance.H_key.ToString();
         Keypress_Data["I_key"] = DataBaseInstance.I_key.ToString();
         Keypress_Data["J_key"] = DataBaseInstance.J_key.ToString();
         Keypress_Data["K_key"] = DataBaseInstance.K_key.ToString();
@@ -151,7 +153,7 @@ namespace _CalnoNex_NeverRage{
         Keypress_Data["Alpha7_key"] = DataBaseInstance.Alpha7_key.ToString();
         Keypress_Data["Alpha8_key"] = DataBaseInstance.Alpha8_key.ToString();
         Keypress_Data["Alpha9_key"] = DataBaseInstance.Alpha9_key.ToString();
-        Socket.Emit("Keypress_Request", new JSONObject(JsonUtility.ToJson(DataBaseInstance)));
+        Socket.Emit("Keypress_Request", new JSONObject(Keypress_Data));
     }
   }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using SocketIO;
 using NeverRageServer.Utility;
@@ -34,12 +35,12 @@ namespace _CalnoNex_NeverRage{
       Socket.On("LocalPlayer|FreeLocomotion_Command",(SocketIOEvent E)=>{
         // The payload nests values under "handler" and sends them as quoted strings. Quotes are
         // stripped before float.Parse, which throws on malformed text.
-        DataBaseInstance.vector_data = new Vector2(float.Parse(E.data["LocalPlayer_AxisInput"]["handler"]["horizontal"].ToString().RemoveQuotes()), float.Parse(E.data["LocalPlayer_AxisInput"]["handler"]["vertical"].ToString().RemoveQuotes()));
-        DataBaseInstance.walkSpeed = float.Parse(E.data["LocalPlayer_MovementSettings"]["handler"]["walkSpeed"].ToString().RemoveQuotes());
-        DataBaseInstance.runSpeed = float.Parse(E.data["LocalPlayer_MovementSettings"]["handler"]["runSpeed"].ToString().RemoveQuotes());
+        DataBaseInstance.vector_data = new Vector2(float.Parse(E.data["LocalPlayer_AxisInput"]["handler"]["horizontal"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture), float.Parse(E.data["LocalPlayer_AxisInput"]["handler"]["vertical"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture));
+        DataBaseInstance.walkSpeed = float.Parse(E.data["LocalPlayer_MovementSettings"]["handler"]["walkSpeed"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+        DataBaseInstance.runSpeed = float.Parse(E.data["LocalPlayer_MovementSettings"]["handler"]["runSpeed"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
         // The running flag is sent as a number. Only exactly 1 counts as running: "1" gives true,
         // "0" or "2" give false.
-        float RunResult = float.Parse(E.data["LocalPlayer_isRunning"].ToString().RemoveQuotes());
+        float RunResult = float.Parse(E.data["LocalPlayer_isRunning"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
         DataBaseInstance.isRunning = (RunResult == 1) ? true:false;
         // Relies on the static LocalPlayerModel.localPlayerModel, which is set in that script's
         // Start. A command that arrives before then would hit null.

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using SocketIO;
 using NeverRageServer.Utility;
@@ -26,8 +27,7 @@ namespace _CalnoNex_NeverRage{
               Socket = Client.LocalClientInstance.gameObject.GetComponent<LocalClientIdentity>()
               .SocketConnection();
               // The id is copied from GlobalPlayerModel.ModelID. That value is set in
-              // GlobalPlayerModel.Start, so the order in which Start runs affects what is copied
-              // here.
+              // GlobalPlayerModel.Start, which its DefaultExecutionOrder runs before this one.
               HandlerID = GetComponent<GlobalPlayerModel>().ModelID;
               SocketReceiver();
             }
@@ -44,12 +44,12 @@ namespace _CalnoNex_NeverRage{
         string EventPlayerID = E.data["GlobalPlayerID_Data"].ToString().RemoveQuotes();
         // Ignore commands meant for other players.
         if(HandlerID == EventPlayerID){
-          float positionx = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positionx"].ToString().RemoveQuotes());
-          float positiony = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positiony"].ToString().RemoveQuotes());
-          float positionz = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positionz"].ToString().RemoveQuotes());
-          float rotationx = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationx"].ToString().RemoveQuotes());
-          float rotationy = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationy"].ToString().RemoveQuotes());
-          float rotationz = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationz"].ToString().RemoveQuotes());
+          float positionx = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positionx"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          float positiony = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positiony"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          float positionz = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["positionz"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          float rotationx = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationx"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          float rotationy = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationy"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          float rotationz = float.Parse(E.data["GlobalPlayer_Transfrom"]["handler"]["rotationz"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
           // Snaps straight to the server transform with no smoothing. Rotation is rebuilt from
           // Euler angles in degrees.
           transform.position = new Vector3(positionx,positiony,positionz);
@@ -59,11 +59,11 @@ namespace _CalnoNex_NeverRage{
       Socket.On("GlobalPlayer|FreeLocomotion_Command",(SocketIOEvent E)=>{
         string EventPlayerID = E.data["GlobalPlayerID_Data"].ToString().RemoveQuotes();
         if(HandlerID == EventPlayerID){
-          GlobalDataInstance.vector_data = new Vector2(float.Parse(E.data["GlobalPlayer_AxisInput"]["handler"]["horizontal"].ToString().RemoveQuotes()), float.Parse(E.data["GlobalPlayer_AxisInput"]["handler"]["vertical"].ToString().RemoveQuotes()));
-          GlobalDataInstance.walkSpeed = float.Parse(E.data["GlobalPlayer_MovementSettings"]["handler"]["walkSpeed"].ToString().RemoveQuotes());
-          GlobalDataInstance.runSpeed = float.Parse(E.data["GlobalPlayer_MovementSettings"]["handler"]["runSpeed"].ToString().RemoveQuotes());
+          GlobalDataInstance.vector_data = new Vector2(float.Parse(E.data["GlobalPlayer_AxisInput"]["handler"]["horizontal"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture), float.Parse(E.data["GlobalPlayer_AxisInput"]["handler"]["vertical"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture));
+          GlobalDataInstance.walkSpeed = float.Parse(E.data["GlobalPlayer_MovementSettings"]["handler"]["walkSpeed"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
+          GlobalDataInstance.runSpeed = float.Parse(E.data["GlobalPlayer_MovementSettings"]["handler"]["runSpeed"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
           // Same rule as for the local player: the player runs only when the value is exactly 1.
-          float RunResult = float.Parse(E.data["GlobalPlayer_isRunning"].ToString().RemoveQuotes());
+          float RunResult = float.Parse(E.data["GlobalPlayer_isRunning"].ToString().RemoveQuotes(), CultureInfo.InvariantCulture);
           GlobalDataInstance.isRunning = (RunResult == 1) ? true:false;
           GetComponent<NetworkFreeLocomotionController>()
           .Move(GlobalDataInstance.vector_data, GlobalDataInstance.isRunning, GlobalDataInstance.runSpeed, GlobalDataInstance.walkSpeed, GlobalDataInstance.speedSmoothVelocity, GlobalDataInstance.speedSmoothTime);

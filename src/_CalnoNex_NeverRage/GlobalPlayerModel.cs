@@ -2,6 +2,8 @@ using UnityEngine;
 using SocketIO;
 
 namespace _CalnoNex_NeverRage{
+  // Runs before GlobalDataHandler, whose Start copies the ModelID set in this Start.
+  [DefaultExecutionOrder(-1)]
   public class GlobalPlayerModel : MonoBehaviour{
     GlobalPlayer globalplayer;
     public GameObject globalPlayerObject;

@@ -46,20 +46,20 @@ namespace _CalnoNex_NeverRage
             // goes down.
             if(Input.GetButton("Fire1"))
             {
-                DataBaseInstance.RightMousePress = true;
-            }
-            else
-            {
-                DataBaseInstance.RightMousePress = false;
-            }
-
-            if(Input.GetButton("Fire2"))
-            {
                 DataBaseInstance.LeftMousePress = true;
             }
             else
             {
                 DataBaseInstance.LeftMousePress = false;
+            }
+
+            if(Input.GetButton("Fire2"))
+            {
+                DataBaseInstance.RightMousePress = true;
+            }
+            else
+            {
+                DataBaseInstance.RightMousePress = false;
             }
             // Other Keys
             if(Input.GetKey(KeyCode.None))

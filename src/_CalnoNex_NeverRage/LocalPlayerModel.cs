@@ -4,8 +4,8 @@ using SocketIO;
 namespace _CalnoNex_NeverRage{
   public class LocalPlayerModel : MonoBehaviour{
     /// <summary>
-    /// Static handle that DataHandler uses to move the local character. The last model whose Start
-    /// runs while online wins.
+    /// Static handle that DataHandler uses to move the local character. Only the local player's
+    /// model takes it.
     /// </summary>
     public static LocalPlayerModel localPlayerModel;
     SocketIOComponent Socket;
@@ -17,10 +17,9 @@ namespace _CalnoNex_NeverRage{
             this.enabled = false;
         }
         else{
-          // Assigned before the local-player check, so a remote model can also take this slot.
-          localPlayerModel = this;
           //Check If Local Player
           if(GetComponentInParent<LocalPlayer>().enabled && GetComponentInParent<LocalPlayer>().ID() == Client.LocalClientInstance.GetComponent<LocalClientIdentity>().LocalPlayerID()){
+              localPlayerModel = this;
               ModelID = Client.LocalClientInstance.GetComponent<LocalClientIdentity>().LocalPlayerID();
               //set local player network connection
               Socket = Client.LocalClientInstance.GetComponent<LocalClientIdentity>().SocketConnection();

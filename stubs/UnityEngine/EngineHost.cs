@@ -36,13 +36,15 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs one frame of deltaTime seconds with those keys held: Start once for each enabled
-        /// component that has not started, then Update for each enabled component.
+        /// component that has not started, then Update for each enabled component, in the order
+        /// DefaultExecutionOrder gives, else in scene order.
         /// </summary>
         public static void Frame(float deltaTime, params KeyCode[] held)
         {
             Time.deltaTime = deltaTime;
             Input.Held = new HashSet<KeyCode>(held);
-            List<MonoBehaviour> behaviours = Scene.SelectMany(Behaviours).ToList();
+            List<MonoBehaviour> behaviours = Scene.SelectMany(Behaviours)
+                .OrderBy(behaviour => behaviour.GetType().GetCustomAttribute<DefaultExecutionOrder>()?.order ?? 0).ToList();
             foreach (MonoBehaviour behaviour in behaviours.Where(Runs).Where(behaviour => !behaviour.Started))
             {
                 behaviour.Started = true;

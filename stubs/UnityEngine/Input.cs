@@ -1,10 +1,7 @@
-// Stand-in for the Unity engine (UnityEngine.dll): input, frame time and JSON. The keys held and
+// Stand-in for the Unity engine (UnityEngine.dll): input and frame time. The keys held and
 // the frame time are set by EngineHost.Frame.
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Reflection;
-using System.Text.Json;
 
 namespace UnityEngine
 {
@@ -60,24 +57,5 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-    }
-
-    public static class JsonUtility
-    {
-        /// <summary>
-        /// The public instance fields as a JSON object, structs nested as objects. A value with no
-        /// public fields, such as a float, gives "{}".
-        /// </summary>
-        public static string ToJson(object obj)
-        {
-            IEnumerable<string> fields = obj.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
-                .Select(field => JsonSerializer.Serialize(field.Name) + ":" + Value(field.GetValue(obj)));
-            return "{" + string.Join(",", fields) + "}";
-        }
-
-        static string Value(object value)
-        {
-            return value is float or int or bool or string ? JsonSerializer.Serialize(value) : ToJson(value);
-        }
     }
 }

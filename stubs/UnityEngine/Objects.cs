@@ -241,6 +241,20 @@ namespace UnityEngine
     {
     }
 
+    /// <summary>
+    /// EngineHost.Frame runs the scripts of a lower order first; scripts without it have order 0.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DefaultExecutionOrder : Attribute
+    {
+        public DefaultExecutionOrder(int order)
+        {
+            this.order = order;
+        }
+
+        public int order { get; }
+    }
+
     public static class Debug
     {
         /// <summary>
