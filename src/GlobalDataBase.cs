@@ -1,13 +1,11 @@
 using UnityEngine;
 /// <summary>
 /// Used for sharing data. This is a temporal database. If anything in it needs to persist. Please store these values before implementing.
+/// Value type: each copy holds its own fields, so changes made to a copy do not reach the
+/// original.
 /// </summary>
 public struct GlobalDataBase
 {
-	/// <summary>
-	/// Value type: each copy holds its own fields, so changes made to a copy do not reach the
-	/// original.
-	/// </summary>
 	public string AccountName;
 
 	public string PlayerID;
